@@ -533,9 +533,16 @@ namespace UnityEngine
         /// Calls a method by name, private ones too. An exception is logged and the game goes on,
         /// as in Unity.
         /// </summary>
+        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+
         internal static void Call(MonoBehaviour target, string methodName)
         {
-            MethodInfo method = target.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            var key = (target.GetType(), methodName);
+            if (!methods.TryGetValue(key, out MethodInfo method))
+            {
+                method = key.Item1.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+                methods[key] = method;
+            }
             if (method == null)
             {
                 return;
