@@ -56,7 +56,7 @@ public class GameAdsManager : MonoBehaviour
 
     public static void GetReward_monthEnd_gameNotOver()
     {
-        int moneyResult = NextYear_Action_ZongJie_Panel.monthDianFee + NextYear_Action_ZongJie_Panel.monthDianFee;
+        int moneyResult = NextYear_Action_ZongJie_Panel.monthDianFee + NextYear_Action_ZongJie_Panel.monthWaterFee;
         GameDataManager.SaveGameData(GameDataManager.GetGameData<int>("buluo_moneyTotal") + moneyResult, "buluo_moneyTotal");
         GameDataManager.mainUI.UpdateUI();
         GameObject.Find("GamePlayCSJManager").SetActive(false);
@@ -71,6 +71,7 @@ public class GameAdsManager : MonoBehaviour
         GameDataManager.SaveGameData(10, "buluo_shengwang");
         GameDataManager.mainUI.UpdateUI();
         GameObject.Find("GamePlayCSJManager").SetActive(false);
+        GameObject.Find("NextYear_Action_ZongJie_Panel(Clone)").GetComponent<NextYear_Action_ZongJie_Panel>().ShowAdsResultUI_gameover();
         GameDataManager.mainUI.SetPopInfo("通过观看广告，网咖金钱恢复至2000元，口碑恢复至10点");
     }
 

@@ -46,7 +46,7 @@ public class GameDataManager : MonoBehaviour
         SaveGameData(1, "month");
         SaveGameData(0, "day");
         //简洁管理数据
-        SaveGameData(10000000000.0f, "buluo_moneyTotal");
+        SaveGameData(2000, "buluo_moneyTotal");
         SaveGameData(10, "buluo_shengwang");
 
         SaveGameData(0, "buluo_moneyToday");

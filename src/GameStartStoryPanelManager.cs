@@ -17,9 +17,6 @@ public class GameStartStoryPanelManager : MonoBehaviour
 
     public void ClickBtn_Skip()
     {
-        // The fixed name is saved first, so the empty-name test below can only pass if the save
-        // does not take effect.
-        GameDataManager.SaveGameData("夏日", "buluo_name");
         // Goes to name entry when the stored name is empty or "isFirstTime" is false; otherwise it
         // opens gameplay directly.
         if (GameDataManager.GetGameData<string>("buluo_name") == "" || GameDataManager.GetGameData<bool>("isFirstTime") == false)

@@ -15,6 +15,7 @@ public class NextYear_Action_JuQingEnd_Panel : MonoBehaviour
         btn_Return = transform.Find("Return_Button").GetComponent<UIButton>();
         EventDelegate eventDelegate = new EventDelegate(this, "ClickBtn_Return");
         btn_Return.onClick.Add(eventDelegate);
+        SetInfo(0);
     }
 
     /// <summary>

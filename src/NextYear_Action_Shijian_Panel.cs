@@ -266,7 +266,7 @@ public class NextYear_Action_Shijian_Panel : MonoBehaviour
             }
             for (int i = 0; i < GameDataManager.GetGameData<int>("buluo_zhaoPin_me_totalNum"); i++)
             {
-                skillArr[i] = GameDataManager.GetGameData<int>("buluo_zhaoPin_me_skill_" + mGameIndex + "_" + i);
+                skillArr[i] = GameDataManager.GetGameData<int>("buluo_zhaoPin_me_skill_" + (mGameIndex + 1) + "_" + i);
             }
             //降序排列
             System.Array.Sort(skillArr, delegate (int a, int b)

@@ -95,14 +95,13 @@ public class NextYear_Action_ZongJie_Panel : MonoBehaviour
         }
         monthWaterFee = GameDataManager.GetGameData<int>("buluo_waterMonth");
 
-        // This key is read under a different name from the one ResetMonthData clears.
-        if (GameDataManager.GetGameData<int>("label_buluo_dianNaoMonth") == 0)
+        if (GameDataManager.GetGameData<int>("buluo_dianNaoMonth") == 0)
         {
             label_buluo_dianNaoMonth.text = "0元";
         }
         else
         {
-            label_buluo_dianNaoMonth.text = (GameDataManager.GetGameData<int>("label_buluo_dianNaoMonth")).ToString(aa) + "元";
+            label_buluo_dianNaoMonth.text = (GameDataManager.GetGameData<int>("buluo_dianNaoMonth")).ToString(aa) + "元";
         }
 
         if (GameDataManager.GetGameData<int>("buluo_foodMonth") == 0)
