@@ -83,6 +83,7 @@ public class GameMusicManager : MonoBehaviour
         if (audioSource.isPlaying == false && musicEndMark == false)
         {
             interval = 3;
+            time_previous = Time.time;
             musicEndMark = true;
         }
 
