@@ -20,7 +20,7 @@ public class EventDelegate
         this.methodName = methodName;
     }
 
-    public static void Execute(List<EventDelegate> list)
+    internal static void Execute(List<EventDelegate> list)
     {
         foreach (EventDelegate del in list.ToArray())
         {

@@ -368,7 +368,7 @@ namespace UnityEngine
     /// </summary>
     public static class EngineLoop
     {
-        public static float frameTime = 0.05f;
+        const float FrameTime = 0.05f;
 
         internal static double time;
         internal static bool loading;
@@ -388,7 +388,7 @@ namespace UnityEngine
         public static void RunFrame()
         {
             SceneManagement.SceneManager.LoadRequested();
-            time += frameTime;
+            time += FrameTime;
             bool startedAny = true;
             while (startedAny)
             {
@@ -576,21 +576,17 @@ namespace UnityEngine
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
     }
 
+    /// <summary>
+    /// Nothing turns here: every rotation is the identity.
+    /// </summary>
     public struct Quaternion
     {
-        public float x;
-        public float y;
-        public float z;
-        public float w;
-
-        public static Quaternion identity { get { return new Quaternion { w = 1 }; } }
+        public static Quaternion identity { get { return new Quaternion(); } }
     }
 
     public static class Random
     {
-        static System.Random generator = new System.Random();
-
-        public static void InitState(int seed) { generator = new System.Random(seed); }
+        static readonly System.Random generator = new System.Random();
 
         /// <summary>
         /// The maximum is excluded; an empty range returns the minimum.
