@@ -330,6 +330,10 @@ public class JobTests : Play
         Assert.Equal(1, NGUITools.soundVolume);
         Press(panel + "/Close_Button");
         Assert.False(Shown(panel));
+        Press("GamePlay_Panel/BuLuoZhanLi_Button/XiTong_Button");
+        Host.Run("toggle " + panel + "/Music_Toggle");
+        Host.Launch();
+        Assert.True(GameObject.Find("GameMusicManager").GetComponent<AudioSource>().mute);
     }
 
     [Fact]
