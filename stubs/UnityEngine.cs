@@ -53,7 +53,7 @@ namespace UnityEngine
                     CopyFields(from, (Component)pair.Value, copies);
                 }
             }
-            EngineLoop.AddRoot(clone);
+            EngineLoop.roots.Add(clone);
             clone.transform.position = position;
             clone.transform.rotation = rotation;
             if (clone.activeInHierarchy)
@@ -66,7 +66,7 @@ namespace UnityEngine
         static GameObject CloneTree(GameObject original, Dictionary<Object, Object> copies)
         {
             var clone = new GameObject(original.name, false);
-            clone.activeSelf = original.activeSelf;
+            clone.activeSelf_ = original.activeSelf_;
             clone.transform.localPosition = original.transform.localPosition;
             clone.transform.localScale = original.transform.localScale;
             clone.transform.rotation = original.transform.rotation;
@@ -133,7 +133,7 @@ namespace UnityEngine
 
         public GameObject(string name) : this(name, true)
         {
-            EngineLoop.AddRoot(this);
+            EngineLoop.roots.Add(this);
         }
 
         internal GameObject(string name, bool active)
@@ -143,11 +143,7 @@ namespace UnityEngine
             transform = (Transform)Attach(new Transform());
         }
 
-        public bool activeSelf
-        {
-            get { return activeSelf_; }
-            internal set { activeSelf_ = value; }
-        }
+        public bool activeSelf { get { return activeSelf_; } }
 
         public bool activeInHierarchy
         {
@@ -486,11 +482,6 @@ namespace UnityEngine
             {
                 MarkDestroyed(child.gameObject);
             }
-        }
-
-        internal static void AddRoot(GameObject go)
-        {
-            roots.Add(go);
         }
 
         /// <summary>

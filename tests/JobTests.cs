@@ -252,10 +252,7 @@ public class JobTests : Play
         {
             Sign("选手" + i, 99, 300);
         }
-        Save(2, "year");
-        Save(14, "day");
-        Save(200, "buluo_shengwang");
-        Press(NextDayButton);
+        Match(200);
         Assert.Equal("电竞大赛", Text(Event + "/Title_Label"));
         Press(Event + "/Btn_1_Button");
         Assert.Equal("比赛结果", Text(Event + "/Title_Label"));

@@ -76,6 +76,18 @@ public abstract class Play
     }
 
     /// <summary>
+    /// Plays day 14 to 15 of year 2, the day of a match.
+    /// </summary>
+    protected static void Match(int reputation)
+    {
+        Save(2, "year");
+        Save(14, "day");
+        Save(reputation, "buluo_shengwang");
+        Press(NextDayButton);
+        Assert.Equal("迎战", Text(Event + "/Btn_1_Button/Label"));
+    }
+
+    /// <summary>
     /// Plays next days from day 1 of the month until an event panel opens.
     /// </summary>
     protected static void NextDayUntilEvent()

@@ -207,15 +207,6 @@ public class RuleTests : Play
 
     // Tournament
 
-    static void Match(int reputation)
-    {
-        Save(2, "year");
-        Save(14, "day");
-        Save(reputation, "buluo_shengwang");
-        Press(NextDayButton);
-        Assert.Equal("迎战", Text(Event + "/Btn_1_Button/Label"));
-    }
-
     [Fact]
     public void EachGameIsWonOnThatGamesSkill()
     {
