@@ -528,15 +528,14 @@ public class GameTextManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Slogan text per food id. Id 1 is named Wang Lao Ji but carries Red Bull's slogan, and id 2
-    /// the reverse.
+    /// Slogan text per food id.
     /// </summary>
     public static void Set_foodDes()
     {
         Dictionary<int, string> foodDesDictionary = new Dictionary<int, string>();
         foodDesDictionary.Add(0, "鲜榨果汁，不消耗库存");
-        foodDesDictionary.Add(1, "困了累了喝红牛");
-        foodDesDictionary.Add(2, "怕上火，喝王老吉");
+        foodDesDictionary.Add(1, "怕上火，喝王老吉");
+        foodDesDictionary.Add(2, "困了累了喝红牛");
         foodDesDictionary.Add(3, "康师傅绿茶，绿色好心情");
         foodDesDictionary.Add(4, "统一冰红茶，畅快无极限");
         foodDesDictionary.Add(5, "来不及吃早餐，就喝营养快线");

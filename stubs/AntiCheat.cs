@@ -13,7 +13,7 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 {
     public static class ObscuredPrefs
     {
-        public static string CryptoKey = "e806f6";
+        public static string CryptoKey = "cafe";
 
         static Dictionary<string, string> entries;
         static string loadedPath;

@@ -135,6 +135,8 @@ public class JobTests : Play
         Assert.Equal("购买餐饮", Text("Food_Info_Panel(Clone)/Title_Label"));
         Assert.Equal(12, Host.Find("Food_Info_Panel(Clone)/Grid").childCount);
         Assert.Equal("统一方便面", Text("Food_Info_Panel(Clone)/Grid/Food_InfoElement(Clone)[11]/Name_Label"));
+        Assert.Equal("王老吉", Text("Food_Info_Panel(Clone)/Grid/Food_InfoElement(Clone)/Name_Label"));
+        Assert.Equal("怕上火，喝王老吉", Text("Food_Info_Panel(Clone)/Grid/Food_InfoElement(Clone)/Des_Label"));
         Press("Food_Info_Panel(Clone)/Grid/Food_InfoElement(Clone)[1]/Buy_Button");
         Assert.Equal(1996, Int("buluo_moneyTotal"));
         Assert.Equal(1, Int("buluo_food_num_2"));
