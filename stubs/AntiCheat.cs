@@ -114,33 +114,26 @@ namespace CodeStage.AntiCheat.ObscuredTypes
     }
 
     /// <summary>
-    /// The key that new obscured values in memory would be hidden with; the game keeps none.
+    /// The key setters GameAntiCheatManager calls; the game keeps no obscured value in memory, so
+    /// no key is kept.
     /// </summary>
     public struct ObscuredInt
     {
-        static int cryptoKey;
-
-        public static void SetNewCryptoKey(int newKey) { cryptoKey = newKey; }
+        public static void SetNewCryptoKey(int newKey) { }
     }
 
     public struct ObscuredString
     {
-        static string cryptoKey;
-
-        public static void SetNewCryptoKey(string newKey) { cryptoKey = newKey; }
+        public static void SetNewCryptoKey(string newKey) { }
     }
 
     public struct ObscuredFloat
     {
-        static int cryptoKey;
-
-        public static void SetNewCryptoKey(int newKey) { cryptoKey = newKey; }
+        public static void SetNewCryptoKey(int newKey) { }
     }
 
     public struct ObscuredBool
     {
-        static byte cryptoKey;
-
-        public static void SetNewCryptoKey(byte newKey) { cryptoKey = newKey; }
+        public static void SetNewCryptoKey(byte newKey) { }
     }
 }

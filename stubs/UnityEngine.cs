@@ -520,12 +520,12 @@ namespace UnityEngine
             Call(behaviour, "OnEnable");
         }
 
+        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+
         /// <summary>
         /// Calls a method by name, private ones too. An exception is logged and the game goes on,
         /// as in Unity.
         /// </summary>
-        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
-
         internal static void Call(MonoBehaviour target, string methodName)
         {
             var key = (target.GetType(), methodName);
