@@ -191,6 +191,7 @@ public class Department_people_Info_Panel : MonoBehaviour {
 	
 	void ClickBtn_close(){
 		
+		GamePlay_Panel.currentIndex = -1;
 		Destroy(transform.gameObject);
 		
 	}

@@ -149,7 +149,7 @@ public class Device_InfoElement : MonoBehaviour {
 			num_1 += 1;
 			GameDataManager.SaveGameData(num_1,"buluo_device_num_" + mIndex);
 
-			num.text = "库存：" + GameDataManager.GetGameData<int>("buluo_device_num_" + mIndex).ToString("####,####") + GameTextManager.device_liang[mIndex];
+			num.text = (mIndex < 4 ? "运行中：" : "库存：") + GameDataManager.GetGameData<int>("buluo_device_num_" + mIndex).ToString("####,####") + GameTextManager.device_liang[mIndex];
 			
 			GameDataManager.mainUI.UpdateUI();
 

@@ -85,7 +85,7 @@ public class Food_InfoElement : MonoBehaviour
             GameDataManager.SaveGameData(foodCurrentNum, "buluo_food_num_" + mIndex);
 
             // The count is at least 1 after a purchase, so the zero case is not needed here.
-            num.text = "库存：" + GameDataManager.GetGameData<int>("buluo_food_num_" + (mIndex)).ToString("####,####") + GameTextManager.food_liang[mIndex];
+            num.text = (mIndex == 0 ? "运行中：" : "库存：") + GameDataManager.GetGameData<int>("buluo_food_num_" + (mIndex)).ToString("####,####") + GameTextManager.food_liang[mIndex];
             GameDataManager.mainUI.UpdateUI();
             // The panel sits two levels above the row, so its money label is refreshed through the
             // grandparent.

@@ -60,6 +60,7 @@ public class GameAdsManager : MonoBehaviour
         GameDataManager.SaveGameData(GameDataManager.GetGameData<int>("buluo_moneyTotal") + moneyResult, "buluo_moneyTotal");
         GameDataManager.mainUI.UpdateUI();
         GameObject.Find("GamePlayCSJManager").SetActive(false);
+        GameObject.Find("NextYear_Action_ZongJie_Panel(Clone)").GetComponent<NextYear_Action_ZongJie_Panel>().ShowAdsResultUI_gameNotOver();
         GameDataManager.mainUI.SetPopInfo("通过观看广告，退还了本月的水电费");
 
     }

@@ -202,6 +202,7 @@ public class GamePlay_Panel : MonoBehaviour
         if (currentIndex != 1)
         {
             currentIndex = 1;
+            closeUI(0);
             GameObject popInfo2 = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
             popInfo2.SetActive(true);
             popInfo2.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
@@ -215,6 +216,7 @@ public class GamePlay_Panel : MonoBehaviour
         if (currentIndex != 2)
         {
             currentIndex = 2;
+            closeUI(0);
             GameObject popInfo3 = UIRootManager.InstantiateUI(prefab_Food_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
             popInfo3.SetActive(true);
             popInfo3.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
@@ -228,6 +230,7 @@ public class GamePlay_Panel : MonoBehaviour
         if (currentIndex != 3)
         {
             currentIndex = 3;
+            closeUI(0);
             GameObject popInfo2 = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
             popInfo2.SetActive(true);
             popInfo2.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
@@ -241,6 +244,7 @@ public class GamePlay_Panel : MonoBehaviour
         if (currentIndex != 4)
         {
             currentIndex = 4;
+            closeUI(0);
             GameObject popInfo3 = UIRootManager.InstantiateUI(prefab_Food_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
             popInfo3.SetActive(true);
             popInfo3.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
@@ -254,6 +258,7 @@ public class GamePlay_Panel : MonoBehaviour
         if (currentIndex != 5)
         {
             currentIndex = 5;
+            closeUI(0);
             GameObject popInfo3 = UIRootManager.InstantiateUI(prefab_Food_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
             popInfo3.SetActive(true);
             popInfo3.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
@@ -267,6 +272,7 @@ public class GamePlay_Panel : MonoBehaviour
         if (currentIndex != 6)
         {
             currentIndex = 6;
+            closeUI(0);
             GameObject popInfo2 = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
             popInfo2.SetActive(true);
             popInfo2.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
@@ -280,6 +286,7 @@ public class GamePlay_Panel : MonoBehaviour
         if (currentIndex != 7)
         {
             currentIndex = 7;
+            closeUI(0);
             GameObject popInfo2 = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
             popInfo2.SetActive(true);
             popInfo2.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
@@ -293,6 +300,7 @@ public class GamePlay_Panel : MonoBehaviour
         if (currentIndex != 8)
         {
             currentIndex = 8;
+            closeUI(0);
             GameObject popInfo2 = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
             popInfo2.SetActive(true);
             popInfo2.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
@@ -306,6 +314,7 @@ public class GamePlay_Panel : MonoBehaviour
         if (currentIndex != 9)
         {
             currentIndex = 9;
+            closeUI(0);
             GameObject popInfo2 = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
             popInfo2.SetActive(true);
             popInfo2.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);

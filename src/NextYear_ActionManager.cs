@@ -139,9 +139,6 @@ public class NextYear_ActionManager : MonoBehaviour
             isEvent[10] = false;
         }
 
-        // This overwrites the roll just made, so the day-11 event always fires.
-        isEvent[10] = true;
-
         //寒冷冬天的事件（只发生在20日）
         if (Random.Range(1, 100) <= GameTextManager.eventRatio[2])
         {

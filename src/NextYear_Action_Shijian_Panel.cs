@@ -134,9 +134,8 @@ public class NextYear_Action_Shijian_Panel : MonoBehaviour
                 {
                     maxNum = 1;
                 }
-                // Integer Random.Range excludes the max, so the theft is 1..maxNum-1; when maxNum
-                // is 1 it returns 1.
-                int randomNum = Random.Range(1, maxNum);
+                // Integer Random.Range excludes the max, so the theft is 1..maxNum.
+                int randomNum = Random.Range(1, maxNum + 1);
                 GameDataManager.SaveGameData(GameDataManager.GetGameData<int>("buluo_device_num_" + index) - randomNum, "buluo_device_num_" + index);
                 label_info.text = "小偷入夜侵入了网咖，并偷走了" + (randomNum) + GameTextManager.device_liang[index] + (name) + "！请及时补充失窃的物品。\r\n\r\n观看广告，可以返还此次被盗窃的全部物品。";
                 stolen_type = 1;
@@ -153,7 +152,7 @@ public class NextYear_Action_Shijian_Panel : MonoBehaviour
                 {
                     maxNum = 1;
                 }
-                int randomNum = Random.Range(1, maxNum);
+                int randomNum = Random.Range(1, maxNum + 1);
                 GameDataManager.SaveGameData(GameDataManager.GetGameData<int>("buluo_food_num_" + index) - randomNum, "buluo_food_num_" + index);
                 label_info.text = "小偷入夜侵入了网咖，并偷走了" + (randomNum) + GameTextManager.food_liang[index] + (name) + "！请及时补充失窃的物品。\r\n\r\n观看广告，可以返还此次被盗窃的全部物品。";
                 stolen_type = 2;
@@ -294,7 +293,7 @@ public class NextYear_Action_Shijian_Panel : MonoBehaviour
             else
             {
                 // Below 10, the percentage loss would round to little or nothing, so the whole
-                // reputation is taken and it is set to 0.
+                // reputation is taken and it is set to 0; a negative reputation loses nothing.
                 if (GameDataManager.GetGameData<int>("buluo_shengwang") >= 10)
                 {
                     int shengwang = GameDataManager.GetGameData<int>("buluo_shengwang") * GameTextManager.eventNum[7] / 100;
@@ -304,10 +303,10 @@ public class NextYear_Action_Shijian_Panel : MonoBehaviour
                 }
                 else
                 {
-                    int shengwang = GameDataManager.GetGameData<int>("buluo_shengwang");
+                    int shengwang = System.Math.Max(GameDataManager.GetGameData<int>("buluo_shengwang"), 0);
                     label_info.text = "比赛结果，在" + GameTextManager.gameName[mGameIndex] + "项目中，我方最强5名选手的技能总和为" + playerGroupSkill + "，对方战队的5名选手的技能总和为" + num
                         + "。很不幸我方失败，口碑因此降低了" + (shengwang) + "点。";
-                    GameDataManager.SaveGameData(0, "buluo_shengwang");
+                    GameDataManager.SaveGameData(GameDataManager.GetGameData<int>("buluo_shengwang") - shengwang, "buluo_shengwang");
                 }
             }
             // Moves to a plain state so the next click on button 1 closes the panel instead of
@@ -337,8 +336,8 @@ public class NextYear_Action_Shijian_Panel : MonoBehaviour
         }
         else if (mEventIndex == 103) //点击电竞大赛中的”避战“
         {
-            // Same rule as a lost match but with the smaller eventNum[8] percent; the shown loss
-            // is at least 1 even when reputation is already 0.
+            // Same rule as a lost match but with the smaller eventNum[8] percent; the loss is at
+            // least 1, taken even when reputation is already 0.
             if (GameDataManager.GetGameData<int>("buluo_shengwang") >= 10)
             {
                 int subNum = GameDataManager.GetGameData<int>("buluo_shengwang") * GameTextManager.eventNum[8] / 100;
@@ -357,7 +356,7 @@ public class NextYear_Action_Shijian_Panel : MonoBehaviour
                     subNum = 1;
                 }
                 label_info.text = "由于我方选择了避战弃权，因此被判比赛负，口碑因此降低了" + (subNum) + "点。";
-                GameDataManager.SaveGameData(0, "buluo_shengwang");
+                GameDataManager.SaveGameData(GameDataManager.GetGameData<int>("buluo_shengwang") - subNum, "buluo_shengwang");
             }
 
             GameDataManager.mainUI.UpdateUI();

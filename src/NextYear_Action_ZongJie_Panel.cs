@@ -218,7 +218,6 @@ public class NextYear_Action_ZongJie_Panel : MonoBehaviour
     {
         GameAdsManager.adsIndex = 2;
         GameObject.Find("UI Root").transform.Find("GameAdsManager").GetComponent<GameAdsManager>().ShowAds();
-        Destroy(transform.gameObject);
 
     }
 

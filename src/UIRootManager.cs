@@ -15,8 +15,9 @@ public class UIRootManager : MonoBehaviour
     public static UIRootManager GetInstance()
     {
         // Created with new rather than as a component, so this instance is not attached to any
-        // GameObject and gets no Start call; the UI Root is found here instead.
-        if (Instance == null)
+        // GameObject and gets no Start call; the UI Root is found here instead. Such an instance
+        // compares equal to null, so it is tested by reference to be made only once.
+        if (ReferenceEquals(Instance, null))
         {
             uiRoot = GameObject.Find("UI Root");
             Instance = new UIRootManager();

@@ -38,6 +38,8 @@ public class JobTests : Play
         Begin("夏日");
         Assert.Equal("夏日", GameDataManager.GetGameData<string>("buluo_name"));
         Assert.Equal("夏日网咖", Text("GamePlay_Panel/BuLuoName_Label"));
+        UIRootManager.GetInstance().Set_playerName("夏日");
+        Assert.Equal("夏日", UIRootManager.GetInstance().Get_playerName());
         Assert.Equal("2,000元", Text("GamePlay_Panel/MoneyTotal_Label"));
         Assert.Equal("10", Text("GamePlay_Panel/ShengWang_Label"));
         Assert.False(Shown("GameMenu_Panel"));
@@ -112,6 +114,11 @@ public class JobTests : Play
             Press("Device_Info_Panel(Clone)/Close_Button");
             Assert.Null(Host.Find("Device_Info_Panel(Clone)"));
         }
+        Press("GamePlay_Panel/Gate_Button");
+        Press("GamePlay_Panel/DianNao_1_Button");
+        Assert.Null(Host.Find("Device_Info_Panel(Clone)[1]"));
+        Press("GamePlay_Panel/Panel_1_Button");
+        Assert.Null(Host.Find("Device_Info_Panel(Clone)"));
         Press("GamePlay_Panel/Toilet_Button");
         Assert.Equal("拖把", Text("Device_Info_Panel(Clone)/Grid/Device_InfoElement(Clone)[1]/Name_Label"));
         Press("Device_Info_Panel(Clone)/Grid/Device_InfoElement(Clone)[1]/Buy_Button");
@@ -141,9 +148,9 @@ public class JobTests : Play
         Assert.Equal(1996, Int("buluo_moneyTotal"));
         Assert.Equal(1, Int("buluo_food_num_2"));
         Assert.Equal("1,996元", Text("Food_Info_Panel(Clone)/MoneyTotal_Label"));
-        Press("Food_Info_Panel(Clone)/Close_Button");
 
         Press("GamePlay_Panel/YuLe_Button");
+        Assert.Null(Host.Find("Food_Info_Panel(Clone)[1]"));
         Assert.Equal("水果机", Text("Food_Info_Panel(Clone)/Grid/Food_InfoElement(Clone)/Name_Label"));
         Save(199, "buluo_moneyTotal");
         Press("Food_Info_Panel(Clone)/Grid/Food_InfoElement(Clone)/Buy_Button");
@@ -179,6 +186,8 @@ public class JobTests : Play
         Assert.Equal(fourth, GameDataManager.GetGameData<string>("buluo_zhaoPin_list_name_2"));
         Assert.Equal("我网咖战队已经签约了职业选手" + third, Popup());
         Assert.Equal(9, Host.Find("Department_people_Info_Panel(Clone)/Grid").childCount);
+        Press("Department_people_Info_Panel(Clone)/Close_Button");
+        Assert.Equal(-1, GamePlay_Panel.currentIndex);
     }
 
     [Fact]
@@ -288,6 +297,9 @@ public class JobTests : Play
         Press(Summary + "/GameNotOver/Ads_Button");
         Assert.Equal(1000, Int("buluo_moneyTotal"));
         Assert.Equal("通过观看广告，退还了本月的水电费", Popup());
+        Assert.True(Shown(Summary + "/GameNotOver/WatchedAds"));
+        Assert.False(Shown(Summary + "/GameNotOver/Ads_Button"));
+        Press(Summary + "/GameNotOver/WatchedAds/Close_Button");
         Assert.Null(Host.Find(Summary));
     }
 

@@ -260,7 +260,7 @@ public class RuleTests : Play
         Match(0);
         Press(Event + "/Btn_2_Button");
         Assert.EndsWith("口碑因此降低了1点。", Text(Event + "/Info_Label"));
-        Assert.Equal(0, Int("buluo_shengwang"));
+        Assert.Equal(-1, Int("buluo_shengwang"));
     }
 
     // Month end
