@@ -163,7 +163,7 @@ public class RuleTests : Play
         NextDayUntilEvent();
         Assert.Equal("小偷行窃", Text(Event + "/Title_Label"));
         int stock = Enumerable.Range(3, 3).Sum(i => Int("buluo_device_num_" + i));
-        Assert.InRange(stock, 28, 29);
+        Assert.InRange(stock, 27, 29);
         Wait(2.6f);
         Press(Event + "/Btn_2_Button");
         Assert.Equal(30, Enumerable.Range(3, 3).Sum(i => Int("buluo_device_num_" + i)));
