@@ -35,92 +35,88 @@ public class Device_InfoElement : MonoBehaviour {
 
 		if(currentInfoType == 3){
 
-			int tmp = 3;
-			mIndex = tmp;
+			mIndex = 3;
 
-			name.text = GameDataManager.GetGameData<string>("buluo_device_name_" + tmp);
+			name.text = GameDataManager.GetGameData<string>("buluo_device_name_" + mIndex);
 			// Zero is handled separately because the custom format "####,####" prints nothing for
 			// 0. Other values are grouped, for example 1234567 as "1,234,567" with the culture's
 			// separator.
-			if(GameDataManager.GetGameData<int>("buluo_device_num_" + tmp) == 0)
-				num.text = "运行中：0" + GameTextManager.device_liang[tmp];
+			if(GameDataManager.GetGameData<int>("buluo_device_num_" + mIndex) == 0)
+				num.text = "运行中：0" + GameTextManager.device_liang[mIndex];
 			else
-				num.text = "运行中：" + GameDataManager.GetGameData<int>("buluo_device_num_" + tmp).ToString("####,####") + GameTextManager.device_liang[tmp];
+				num.text = "运行中：" + GameDataManager.GetGameData<int>("buluo_device_num_" + mIndex).ToString("####,####") + GameTextManager.device_liang[mIndex];
 				
-			cost.text = "价格：" + GameTextManager.device_cost[tmp] + "元/" + GameTextManager.device_liang[tmp];
-			earn.text = "耗电：" + GameTextManager.device_dian[tmp] + "元/天";
+			cost.text = "价格：" + GameTextManager.device_cost[mIndex] + "元/" + GameTextManager.device_liang[mIndex];
+			earn.text = "耗电：" + GameTextManager.device_dian[mIndex] + "元/天";
 			dian.text = "";
-			des.text = GameTextManager.device_des[tmp];
+			des.text = GameTextManager.device_des[mIndex];
 
 
 		}else if(currentInfoType == 6){
 
-			int tmp = 0;
-			mIndex = tmp;
+			mIndex = 0;
 						
-			name.text = GameDataManager.GetGameData<string>("buluo_device_name_" + tmp);
-			if(GameDataManager.GetGameData<int>("buluo_device_num_" + tmp) == 0)
-				num.text = "运行中：0"+ GameTextManager.device_liang[tmp];
+			name.text = GameDataManager.GetGameData<string>("buluo_device_name_" + mIndex);
+			if(GameDataManager.GetGameData<int>("buluo_device_num_" + mIndex) == 0)
+				num.text = "运行中：0"+ GameTextManager.device_liang[mIndex];
 			else
-				num.text = "运行中：" + GameDataManager.GetGameData<int>("buluo_device_num_" + tmp).ToString("####,####") + GameTextManager.device_liang[tmp];
-			cost.text = "价格：" + GameTextManager.device_cost[tmp] + "元/" + GameTextManager.device_liang[tmp];
-			earn.text = "网费：" + GameTextManager.device_earn[tmp] + "元/天";
-			dian.text = "耗电：" + GameTextManager.device_dian[tmp] + "元/天";
-			des.text =  GameTextManager.device_des[tmp];
+				num.text = "运行中：" + GameDataManager.GetGameData<int>("buluo_device_num_" + mIndex).ToString("####,####") + GameTextManager.device_liang[mIndex];
+			cost.text = "价格：" + GameTextManager.device_cost[mIndex] + "元/" + GameTextManager.device_liang[mIndex];
+			earn.text = "网费：" + GameTextManager.device_earn[mIndex] + "元/天";
+			dian.text = "耗电：" + GameTextManager.device_dian[mIndex] + "元/天";
+			des.text =  GameTextManager.device_des[mIndex];
 			
 
 
 		}else if(currentInfoType == 7)
 		{
-			int tmp = 1;
-			mIndex = tmp;
+			mIndex = 1;
 						
-			name.text = GameDataManager.GetGameData<string>("buluo_device_name_" + tmp);
-			if(GameDataManager.GetGameData<int>("buluo_device_num_" + tmp) == 0)
-				num.text = "运行中：0"+ GameTextManager.device_liang[tmp];
+			name.text = GameDataManager.GetGameData<string>("buluo_device_name_" + mIndex);
+			if(GameDataManager.GetGameData<int>("buluo_device_num_" + mIndex) == 0)
+				num.text = "运行中：0"+ GameTextManager.device_liang[mIndex];
 			else
-				num.text = "运行中：" + GameDataManager.GetGameData<int>("buluo_device_num_" + tmp).ToString("####,####") + GameTextManager.device_liang[tmp];
-			cost.text = "价格：" + GameTextManager.device_cost[tmp] + "元/" + GameTextManager.device_liang[tmp];
-			earn.text = "网费：" + GameTextManager.device_earn[tmp] + "元/天";
-			dian.text = "耗电：" + GameTextManager.device_dian[tmp] + "元/天";
-			des.text =  GameTextManager.device_des[tmp];
+				num.text = "运行中：" + GameDataManager.GetGameData<int>("buluo_device_num_" + mIndex).ToString("####,####") + GameTextManager.device_liang[mIndex];
+			cost.text = "价格：" + GameTextManager.device_cost[mIndex] + "元/" + GameTextManager.device_liang[mIndex];
+			earn.text = "网费：" + GameTextManager.device_earn[mIndex] + "元/天";
+			dian.text = "耗电：" + GameTextManager.device_dian[mIndex] + "元/天";
+			des.text =  GameTextManager.device_des[mIndex];
 		}else if(currentInfoType == 8)
 		{
-			int tmp = 2;
-			mIndex = tmp;
+			mIndex = 2;
 						
-			name.text = GameDataManager.GetGameData<string>("buluo_device_name_" + tmp);
-			if(GameDataManager.GetGameData<int>("buluo_device_num_" + tmp) == 0)
-				num.text = "运行中：0"+GameTextManager.device_liang[tmp];
+			name.text = GameDataManager.GetGameData<string>("buluo_device_name_" + mIndex);
+			if(GameDataManager.GetGameData<int>("buluo_device_num_" + mIndex) == 0)
+				num.text = "运行中：0"+GameTextManager.device_liang[mIndex];
 			else
-				num.text = "运行中：" + GameDataManager.GetGameData<int>("buluo_device_num_" + tmp).ToString("####,####") + GameTextManager.device_liang[tmp];
-			cost.text = "价格：" + GameTextManager.device_cost[tmp] + "元/" + GameTextManager.device_liang[tmp];
-			earn.text = "网费：" + GameTextManager.device_earn[tmp] + "元/天";
-			dian.text = "耗电：" + GameTextManager.device_dian[tmp] + "元/天";
-			des.text =  GameTextManager.device_des[tmp];
+				num.text = "运行中：" + GameDataManager.GetGameData<int>("buluo_device_num_" + mIndex).ToString("####,####") + GameTextManager.device_liang[mIndex];
+			cost.text = "价格：" + GameTextManager.device_cost[mIndex] + "元/" + GameTextManager.device_liang[mIndex];
+			earn.text = "网费：" + GameTextManager.device_earn[mIndex] + "元/天";
+			dian.text = "耗电：" + GameTextManager.device_dian[mIndex] + "元/天";
+			des.text =  GameTextManager.device_des[mIndex];
 		}else if(currentInfoType == 9)
 		{
-			int tmp = 0;
+			int itemIndex = 0;
 			
 			// Cleaning supplies take two rows, and each row index maps to its own item.
 			if(i == 0){
-				tmp = 4;
-				mIndex = tmp;
+				itemIndex = 4;
+				mIndex = itemIndex;
 			}else if(i == 1){
-				tmp = 5;
-				mIndex = tmp;
+				itemIndex = 5;
+				mIndex = itemIndex;
 			}
 			
-			name.text = GameDataManager.GetGameData<string>("buluo_device_name_" + tmp);
+			name.text = GameDataManager.GetGameData<string>("buluo_device_name_" + itemIndex);
 			// Cleaning items show stock rather than a running count.
-			if(GameDataManager.GetGameData<int>("buluo_device_num_" + tmp) == 0)
-				num.text = "库存：0"+GameTextManager.device_liang[tmp];
+			if(GameDataManager.GetGameData<int>("buluo_device_num_" + itemIndex) == 0)
+				num.text = "库存：0"+GameTextManager.device_liang[itemIndex];
 			else
-				num.text = "库存：" + GameDataManager.GetGameData<int>("buluo_device_num_" + tmp).ToString("####,####") + GameTextManager.device_liang[tmp];
-			cost.text = "价格：" + GameTextManager.device_cost[tmp] + "元/" + GameTextManager.device_liang[tmp];
+				num.text = "库存：" + GameDataManager.GetGameData<int>("buluo_device_num_" + itemIndex).ToString("####,####") + GameTextManager.device_liang[itemIndex];
+			cost.text = "价格：" + GameTextManager.device_cost[itemIndex] + "元/" + GameTextManager.device_liang[itemIndex];
 			earn.text = "";
 			dian.text = "";
-			des.text =  GameTextManager.device_des[tmp];
+			des.text =  GameTextManager.device_des[itemIndex];
 
 
 		}
@@ -135,19 +131,19 @@ public class Device_InfoElement : MonoBehaviour {
 	public void ClickBtn_buy(){
 		
 		int moneyTotal = GameDataManager.GetGameData<int>("buluo_moneyTotal");
-		int cost_1 = GameTextManager.device_cost[mIndex];
-		int num_1 = GameDataManager.GetGameData<int>("buluo_device_num_" + mIndex);
+		int devicePrice = GameTextManager.device_cost[mIndex];
+		int deviceCurrentNum = GameDataManager.GetGameData<int>("buluo_device_num_" + mIndex);
 
 		
-		if(moneyTotal >= cost_1){
+		if(moneyTotal >= devicePrice){
 			
-			moneyTotal -= cost_1;
+			moneyTotal -= devicePrice;
 
 			// Money is saved before the count. Both values are written on every successful click.
 			GameDataManager.SaveGameData(moneyTotal,"buluo_moneyTotal");
 
-			num_1 += 1;
-			GameDataManager.SaveGameData(num_1,"buluo_device_num_" + mIndex);
+			deviceCurrentNum += 1;
+			GameDataManager.SaveGameData(deviceCurrentNum,"buluo_device_num_" + mIndex);
 
 			num.text = (mIndex < 4 ? "运行中：" : "库存：") + GameDataManager.GetGameData<int>("buluo_device_num_" + mIndex).ToString("####,####") + GameTextManager.device_liang[mIndex];
 			
