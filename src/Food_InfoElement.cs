@@ -17,8 +17,8 @@ public class Food_InfoElement : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        EventDelegate btn_OkDlg = new EventDelegate(this, "ClickBtn_buy");
-        btn_buy.onClick.Add(btn_OkDlg);
+        EventDelegate buyDelegate = new EventDelegate(this, "ClickBtn_buy");
+        btn_buy.onClick.Add(buyDelegate);
     }
 
     public void SetInfo(int i)

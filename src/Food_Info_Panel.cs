@@ -18,8 +18,8 @@ public class Food_Info_Panel : MonoBehaviour
     void Start()
     {
         SetScrollViewElements();
-        EventDelegate btn_OkDlg = new EventDelegate(this, "ClickBtn_Close");
-        btn_Close.onClick.Add(btn_OkDlg);
+        EventDelegate closeDelegate = new EventDelegate(this, "ClickBtn_Close");
+        btn_Close.onClick.Add(closeDelegate);
 
         UpdateUI();
     }

@@ -118,8 +118,8 @@ public class GameDataManager : MonoBehaviour
     /// </summary>
     public static void LoadGameData()
     {
-        GameObject GameMusicManager = GameObject.Find("GameMusicManager");
-        GameMusicManager.GetComponent<GameMusicManager>().SetGameMusic();
+        GameObject gameMusicManager = GameObject.Find("GameMusicManager");
+        gameMusicManager.GetComponent<GameMusicManager>().SetGameMusic();
     }
 
     /// <summary>

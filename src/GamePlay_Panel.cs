@@ -161,10 +161,10 @@ public class GamePlay_Panel : MonoBehaviour
     }
     public void ClickBtn_Restart()
     {
-        GameObject popInfo = UIRootManager.InstantiateUI(restartPrefab, this.gameObject, this.transform.localPosition);
-        popInfo.SetActive(true);
-        popInfo.transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);
-        popInfo.transform.localPosition = new Vector3(354.0f, -14.0f, 0.0f);
+        GameObject restartWarning = UIRootManager.InstantiateUI(restartPrefab, this.gameObject, this.transform.localPosition);
+        restartWarning.SetActive(true);
+        restartWarning.transform.localScale = new Vector3(1.3f, 1.3f, 1.3f);
+        restartWarning.transform.localPosition = new Vector3(354.0f, -14.0f, 0.0f);
     }
     public void ClickBtn_Question()
     {
@@ -203,10 +203,10 @@ public class GamePlay_Panel : MonoBehaviour
         {
             currentIndex = 1;
             closeUI(0);
-            GameObject popInfo2 = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
-            popInfo2.SetActive(true);
-            popInfo2.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
-            popInfo2.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
+            GameObject devicePanel = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
+            devicePanel.SetActive(true);
+            devicePanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
+            devicePanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
 
             closeUI(1);
         }
@@ -217,10 +217,10 @@ public class GamePlay_Panel : MonoBehaviour
         {
             currentIndex = 2;
             closeUI(0);
-            GameObject popInfo3 = UIRootManager.InstantiateUI(prefab_Food_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
-            popInfo3.SetActive(true);
-            popInfo3.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
-            popInfo3.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
+            GameObject foodPanel = UIRootManager.InstantiateUI(prefab_Food_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
+            foodPanel.SetActive(true);
+            foodPanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
+            foodPanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
 
             closeUI(2);
         }
@@ -231,10 +231,10 @@ public class GamePlay_Panel : MonoBehaviour
         {
             currentIndex = 3;
             closeUI(0);
-            GameObject popInfo2 = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
-            popInfo2.SetActive(true);
-            popInfo2.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
-            popInfo2.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
+            GameObject devicePanel = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
+            devicePanel.SetActive(true);
+            devicePanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
+            devicePanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
 
             closeUI(1);
         }
@@ -245,10 +245,10 @@ public class GamePlay_Panel : MonoBehaviour
         {
             currentIndex = 4;
             closeUI(0);
-            GameObject popInfo3 = UIRootManager.InstantiateUI(prefab_Food_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
-            popInfo3.SetActive(true);
-            popInfo3.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
-            popInfo3.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
+            GameObject foodPanel = UIRootManager.InstantiateUI(prefab_Food_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
+            foodPanel.SetActive(true);
+            foodPanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
+            foodPanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
 
             closeUI(2);
         }
@@ -259,10 +259,10 @@ public class GamePlay_Panel : MonoBehaviour
         {
             currentIndex = 5;
             closeUI(0);
-            GameObject popInfo3 = UIRootManager.InstantiateUI(prefab_Food_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
-            popInfo3.SetActive(true);
-            popInfo3.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
-            popInfo3.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
+            GameObject foodPanel = UIRootManager.InstantiateUI(prefab_Food_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
+            foodPanel.SetActive(true);
+            foodPanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
+            foodPanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
 
             closeUI(2);
         }
@@ -273,10 +273,10 @@ public class GamePlay_Panel : MonoBehaviour
         {
             currentIndex = 6;
             closeUI(0);
-            GameObject popInfo2 = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
-            popInfo2.SetActive(true);
-            popInfo2.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
-            popInfo2.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
+            GameObject devicePanel = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
+            devicePanel.SetActive(true);
+            devicePanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
+            devicePanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
 
             closeUI(1);
         }
@@ -287,10 +287,10 @@ public class GamePlay_Panel : MonoBehaviour
         {
             currentIndex = 7;
             closeUI(0);
-            GameObject popInfo2 = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
-            popInfo2.SetActive(true);
-            popInfo2.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
-            popInfo2.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
+            GameObject devicePanel = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
+            devicePanel.SetActive(true);
+            devicePanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
+            devicePanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
 
             closeUI(1);
         }
@@ -301,10 +301,10 @@ public class GamePlay_Panel : MonoBehaviour
         {
             currentIndex = 8;
             closeUI(0);
-            GameObject popInfo2 = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
-            popInfo2.SetActive(true);
-            popInfo2.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
-            popInfo2.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
+            GameObject devicePanel = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
+            devicePanel.SetActive(true);
+            devicePanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
+            devicePanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
 
             closeUI(1);
         }
@@ -315,10 +315,10 @@ public class GamePlay_Panel : MonoBehaviour
         {
             currentIndex = 9;
             closeUI(0);
-            GameObject popInfo2 = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
-            popInfo2.SetActive(true);
-            popInfo2.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
-            popInfo2.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
+            GameObject devicePanel = UIRootManager.InstantiateUI(prefab_Device_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
+            devicePanel.SetActive(true);
+            devicePanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
+            devicePanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
 
             closeUI(1);
         }
@@ -332,10 +332,10 @@ public class GamePlay_Panel : MonoBehaviour
         if (currentIndex != 10)
         {
             currentIndex = 10;
-            GameObject popInfo2 = UIRootManager.InstantiateUI(prefab_Department_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
-            popInfo2.SetActive(true);
-            popInfo2.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
-            popInfo2.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
+            GameObject departmentPanel = UIRootManager.InstantiateUI(prefab_Department_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
+            departmentPanel.SetActive(true);
+            departmentPanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
+            departmentPanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
 
             closeUI(1);
         }
@@ -345,10 +345,10 @@ public class GamePlay_Panel : MonoBehaviour
         if (currentIndex != 11)
         {
             currentIndex = 11;
-            GameObject popInfo2 = UIRootManager.InstantiateUI(prefab_Department_people_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
-            popInfo2.SetActive(true);
-            popInfo2.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
-            popInfo2.transform.localPosition = new Vector3(381.0f, -148.0f, 0.0f);
+            GameObject peoplePanel = UIRootManager.InstantiateUI(prefab_Department_people_Info_Panel, this.transform.parent.gameObject, this.transform.localPosition);
+            peoplePanel.SetActive(true);
+            peoplePanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
+            peoplePanel.transform.localPosition = new Vector3(381.0f, -148.0f, 0.0f);
 
             closeUI(1);
         }
@@ -770,13 +770,13 @@ public class GamePlay_Panel : MonoBehaviour
     {
         // Negative reputation is raised to 1 visitor for display. A reputation of 0–9 still
         // reports 0, and this figure does not affect how many customers were simulated.
-        int consume = GameDataManager.GetGameData<int>("buluo_shengwang") / 10;
-        if (consume < 0)//负数知名度
+        int zhaolanNum = GameDataManager.GetGameData<int>("buluo_shengwang") / 10;
+        if (zhaolanNum < 0)//负数知名度
         {
-            consume = 1;//至少有一人
+            zhaolanNum = 1;//至少有一人
         }
-        GameDataManager.SaveGameData(GameDataManager.GetGameData<int>("buluo_zhaolanMonth") + consume, "buluo_zhaolanMonth");
-        GameDataManager.SaveGameData(consume, "buluo_zhaolanToday");
+        GameDataManager.SaveGameData(GameDataManager.GetGameData<int>("buluo_zhaolanMonth") + zhaolanNum, "buluo_zhaolanMonth");
+        GameDataManager.SaveGameData(zhaolanNum, "buluo_zhaolanToday");
         return GameDataManager.GetGameData<int>("buluo_zhaolanToday");
     }
     private int GetLiushiToday()
@@ -809,19 +809,19 @@ public class GamePlay_Panel : MonoBehaviour
     }
     void Show_NextYear_Action_ZongJie()
     {
-        GameObject popInfo = UIRootManager.InstantiateUI(prefab_NextYear_Action_ZongJie, this.transform.parent.gameObject, this.transform.localPosition);
-        popInfo.SetActive(true);
-        popInfo.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
-        popInfo.transform.localPosition = new Vector3(381.0f, 184.0f, 0.0f);
-        popInfo.GetComponent<NextYear_Action_ZongJie_Panel>().SetInfo();
+        GameObject zongJiePanel = UIRootManager.InstantiateUI(prefab_NextYear_Action_ZongJie, this.transform.parent.gameObject, this.transform.localPosition);
+        zongJiePanel.SetActive(true);
+        zongJiePanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
+        zongJiePanel.transform.localPosition = new Vector3(381.0f, 184.0f, 0.0f);
+        zongJiePanel.GetComponent<NextYear_Action_ZongJie_Panel>().SetInfo();
     }
     void Show_NextYear_Action_Shijian(int eventIndex)
     {
-        GameObject popInfo = UIRootManager.InstantiateUI(prefab_NextYear_Action_Shijian, this.transform.parent.gameObject, this.transform.localPosition);
-        popInfo.SetActive(true);
-        popInfo.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
-        popInfo.transform.localPosition = new Vector3(381.0f, -129.0f, 0.0f);
-        popInfo.GetComponent<NextYear_Action_Shijian_Panel>().SetInfo(eventIndex);
+        GameObject shijianPanel = UIRootManager.InstantiateUI(prefab_NextYear_Action_Shijian, this.transform.parent.gameObject, this.transform.localPosition);
+        shijianPanel.SetActive(true);
+        shijianPanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
+        shijianPanel.transform.localPosition = new Vector3(381.0f, -129.0f, 0.0f);
+        shijianPanel.GetComponent<NextYear_Action_Shijian_Panel>().SetInfo(eventIndex);
     }
     /// <summary>
     /// Refills the whole recruit list with 10 new candidates, replacing any that were left. Salary

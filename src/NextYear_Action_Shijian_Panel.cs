@@ -120,10 +120,10 @@ public class NextYear_Action_Shijian_Panel : MonoBehaviour
             // devices, the rest are foods offset by that count. With no stock at all typeList is
             // empty and the indexing below throws.
             int num = Random.Range(0, typeList.Count);
-            int stolenType = typeList[num];
-            if (stolenType < GameTextManager.device_name.Count)
+            int stolenItem = typeList[num];
+            if (stolenItem < GameTextManager.device_name.Count)
             {
-                int index = stolenType;
+                int index = stolenItem;
 
                 string name = GameDataManager.GetGameData<string>("buluo_device_name_" + index);
 
@@ -144,7 +144,7 @@ public class NextYear_Action_Shijian_Panel : MonoBehaviour
             }
             else
             {
-                int index = stolenType - GameTextManager.device_name.Count;
+                int index = stolenItem - GameTextManager.device_name.Count;
                 string name = GameDataManager.GetGameData<string>("buluo_food_name_" + index);
 
                 int maxNum = GameDataManager.GetGameData<int>("buluo_food_num_" + index) * GameTextManager.eventNum[4] / 100;

@@ -73,7 +73,7 @@ public class NextYear_Action_ZongJie_Panel : MonoBehaviour
 
         // Custom format with thousands grouping; zero is written out as "0" because this format
         // shows nothing for 0.
-        string aa = "####,####";
+        string formatter = "####,####";
         #region 汇总支出和收入
         if (GameDataManager.GetGameData<int>("buluo_dianMonth") == 0)
         {
@@ -81,7 +81,7 @@ public class NextYear_Action_ZongJie_Panel : MonoBehaviour
         }
         else
         {
-            label_buluo_dianMonth.text = (GameDataManager.GetGameData<int>("buluo_dianMonth")).ToString(aa) + "元";
+            label_buluo_dianMonth.text = (GameDataManager.GetGameData<int>("buluo_dianMonth")).ToString(formatter) + "元";
         }
         monthDianFee = GameDataManager.GetGameData<int>("buluo_dianMonth");
 
@@ -91,7 +91,7 @@ public class NextYear_Action_ZongJie_Panel : MonoBehaviour
         }
         else
         {
-            label_buluo_waterMonth.text = (GameDataManager.GetGameData<int>("buluo_waterMonth")).ToString(aa) + "元";
+            label_buluo_waterMonth.text = (GameDataManager.GetGameData<int>("buluo_waterMonth")).ToString(formatter) + "元";
         }
         monthWaterFee = GameDataManager.GetGameData<int>("buluo_waterMonth");
 
@@ -101,7 +101,7 @@ public class NextYear_Action_ZongJie_Panel : MonoBehaviour
         }
         else
         {
-            label_buluo_dianNaoMonth.text = (GameDataManager.GetGameData<int>("buluo_dianNaoMonth")).ToString(aa) + "元";
+            label_buluo_dianNaoMonth.text = (GameDataManager.GetGameData<int>("buluo_dianNaoMonth")).ToString(formatter) + "元";
         }
 
         if (GameDataManager.GetGameData<int>("buluo_foodMonth") == 0)
@@ -110,7 +110,7 @@ public class NextYear_Action_ZongJie_Panel : MonoBehaviour
         }
         else
         {
-            label_buluo_foodMonth.text = (GameDataManager.GetGameData<int>("buluo_foodMonth")).ToString(aa) + "元";
+            label_buluo_foodMonth.text = (GameDataManager.GetGameData<int>("buluo_foodMonth")).ToString(formatter) + "元";
         }
 
         if (GameDataManager.GetGameData<int>("buluo_zhaolanMonth") == 0)
@@ -119,7 +119,7 @@ public class NextYear_Action_ZongJie_Panel : MonoBehaviour
         }
         else
         {
-            label_buluo_zhaolanMonth.text = (GameDataManager.GetGameData<int>("buluo_zhaolanMonth")).ToString(aa) + "人";
+            label_buluo_zhaolanMonth.text = (GameDataManager.GetGameData<int>("buluo_zhaolanMonth")).ToString(formatter) + "人";
         }
         if (GameDataManager.GetGameData<int>("buluo_liushiMonth") == 0)
         {
@@ -127,7 +127,7 @@ public class NextYear_Action_ZongJie_Panel : MonoBehaviour
         }
         else
         {
-            label_buluo_liushiMonth.text = (GameDataManager.GetGameData<int>("buluo_liushiMonth")).ToString(aa) + "人";
+            label_buluo_liushiMonth.text = (GameDataManager.GetGameData<int>("buluo_liushiMonth")).ToString(formatter) + "人";
         }
 
         if (GameDataManager.GetGameData<int>("buluo_eventMonth") == 0)
@@ -136,7 +136,7 @@ public class NextYear_Action_ZongJie_Panel : MonoBehaviour
         }
         else
         {
-            label_buluo_eventMonth.text = (GameDataManager.GetGameData<int>("buluo_eventMonth")).ToString(aa) + "元";
+            label_buluo_eventMonth.text = (GameDataManager.GetGameData<int>("buluo_eventMonth")).ToString(formatter) + "元";
         }
         // Only electricity and water are taken from this month's income; the other shown costs are
         // not subtracted here.

@@ -7,16 +7,16 @@ public class RestartWarning : MonoBehaviour
 {
     #region 声明获取组件的变量
     
-    private UIButton btn_Close;
+    private UIButton btn_Cancel;
     private UIButton btn_OK;
 
     // Use this for initialization
     void Start()
     {
         //获取组件==========================================================================
-        btn_Close = transform.Find("Cancel_Button").GetComponent<UIButton>();
+        btn_Cancel = transform.Find("Cancel_Button").GetComponent<UIButton>();
         EventDelegate ed = new EventDelegate(this, "Clickbtn_Cancel");
-        btn_Close.onClick.Add(ed);
+        btn_Cancel.onClick.Add(ed);
 
         btn_OK = transform.Find("OK_Button").GetComponent<UIButton>();
         ed = new EventDelegate(this, "Clickbtn_OK");
