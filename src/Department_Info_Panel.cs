@@ -85,11 +85,9 @@ public class Department_Info_Panel : MonoBehaviour {
 		
 		int prefabHeight = 250;
 		
-		GameObject[] elmentObjs = new GameObject[totalElmentAmount];
-		
 		// Assumes the returned array holds at least totalElmentAmount objects, each with a
 		// Department_InfoElement.
-		elmentObjs = UIRootManager.GetInstance().SetScrollViewElements(scroll_prefab,scroll_prefab_parent,this.gameObject,totalElmentAmount,prefabHeight);
+		GameObject[] elmentObjs = UIRootManager.GetInstance().SetScrollViewElements(scroll_prefab,scroll_prefab_parent,this.gameObject,totalElmentAmount,prefabHeight);
 		
 		elementScripts = new Department_InfoElement[totalElmentAmount];
 

@@ -101,9 +101,7 @@ public class Department_people_Info_Panel : MonoBehaviour {
 		//设置每个条目的间距（两个条目之间的间距）
 		int prefabHeight = 90;
 		
-		GameObject[] elmentObjs = new GameObject[totalElmentAmount];
-		
-		elmentObjs = UIRootManager.GetInstance().SetScrollViewElements(scroll_prefab,scroll_prefab_parent,this.gameObject,totalElmentAmount,prefabHeight);
+		GameObject[] elmentObjs = UIRootManager.GetInstance().SetScrollViewElements(scroll_prefab,scroll_prefab_parent,this.gameObject,totalElmentAmount,prefabHeight);
 		
 		elementScripts = new Department_people_InfoElement[totalElmentAmount];
 		

@@ -71,9 +71,7 @@ public class Device_Info_Panel : MonoBehaviour {
 
 		int prefabHeight = 230;
 		
-		GameObject[] elmentObjs = new GameObject[totalElmentAmount];
-		
-		elmentObjs = UIRootManager.GetInstance().SetScrollViewElements(scroll_prefab,scroll_prefab_parent,this.gameObject,totalElmentAmount,prefabHeight);
+		GameObject[] elmentObjs = UIRootManager.GetInstance().SetScrollViewElements(scroll_prefab,scroll_prefab_parent,this.gameObject,totalElmentAmount,prefabHeight);
 		
 		elementScripts = new Device_InfoElement[totalElmentAmount];
 		

@@ -57,8 +57,7 @@ public class Food_Info_Panel : MonoBehaviour
 
         // Spacing in pixels between rows, passed to UIRootManager.
         int scrollItemInterval = 230;
-        GameObject[] scrollItems = new GameObject[totalElmentAmount];
-        scrollItems = UIRootManager.GetInstance().SetScrollViewElements(scroll_prefab, scroll_prefab_parent, gameObject, totalElmentAmount, scrollItemInterval);
+        GameObject[] scrollItems = UIRootManager.GetInstance().SetScrollViewElements(scroll_prefab, scroll_prefab_parent, gameObject, totalElmentAmount, scrollItemInterval);
         elementScripts = new Food_InfoElement[totalElmentAmount];
         for (int i = 0; i < totalElmentAmount; i++)
         {

@@ -13,7 +13,7 @@ public class GameRestartSceneController : MonoBehaviour
 
     void Start()
     {
-        AsyncOperation async = SceneManager.LoadSceneAsync(gamePlaySceneName);
+        SceneManager.LoadSceneAsync(gamePlaySceneName);
     }
 
 

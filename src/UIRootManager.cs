@@ -77,7 +77,7 @@ public class UIRootManager : MonoBehaviour
 
         // Stretches the drag collider to cover all rows, e.g. 20 rows at 100 on a 500-high
         // collider scales it by 4; never shrinks below 1.
-        float scrollViewCollider_Scale_Y = (float)totalElmentAmount * (float)elementInterval / (float)boxCollider.size.y;
+        float scrollViewCollider_Scale_Y = (float)totalElmentAmount * elementInterval / boxCollider.size.y;
         if (scrollViewCollider_Scale_Y < 1)
         {
             scrollViewCollider_Scale_Y = 1;
