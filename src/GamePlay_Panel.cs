@@ -447,8 +447,8 @@ public class GamePlay_Panel : MonoBehaviour
         GameDataManager.SaveGameData(0, "buluo_zhaolanToday");
         GameDataManager.SaveGameData(0, "buluo_liushiToday");
         List<int> shortArr = new List<int>();
-        int[] device_chosenNum = new int[3];
-        int[] food_chosenNum = new int[13];
+        int[] device_chosenNum = new int[computerPlayedNum.Length];
+        int[] food_chosenNum = new int[foodChosenNum.Length];
         for (int i = 0; i < device_chosenNum.Length; i++)
         {
             device_chosenNum[i] = 0;
@@ -605,21 +605,17 @@ public class GamePlay_Panel : MonoBehaviour
     private int GetRandomEventIndex()//在概率触发的情况下，获得随机的事件
     {
         List<int> list = new List<int>();//0 不存在
-        int k = -1;
         if (GameDataManager.GetGameData<int>("buluo_device_num_4") == 0)
         {
-            k = 1;
-            list.Add(k);
+            list.Add(1);
         }
         if (GameDataManager.GetGameData<int>("buluo_device_num_5") == 0)
         {
-            k = 2;
-            list.Add(k);
+            list.Add(2);
         }
         if (GameDataManager.GetGameData<int>("buluo_device_num_3") == 0)
         {
-            k = 3;
-            list.Add(k);
+            list.Add(3);
         }
         bool all_0 = true;
         // all_0 starts true and is cleared by any slot whose count is exactly zero.
@@ -639,8 +635,7 @@ public class GamePlay_Panel : MonoBehaviour
         }
         if (all_0)
         {
-            k = 4;
-            list.Add(k);
+            list.Add(4);
         }
         List<int> commonList = new List<int>();
         for (int i = 0; i < GameTextManager.device_name.Count; i++)//检测电脑数量
@@ -659,8 +654,7 @@ public class GamePlay_Panel : MonoBehaviour
         }
         if (GameDataManager.GetGameData<int>("stealTimesMonth") < GameTextManager.eventNum[5] && commonList.Count > 0)
         {
-            k = 5;
-            list.Add(k);
+            list.Add(5);
         }
 
         int eventIndex = -1;//默认没有任何事件
@@ -1007,7 +1001,7 @@ public class GamePlay_Panel : MonoBehaviour
         }
         if (GameDataManager.GetGameData<int>("buluo_moneyToday") == 0)
         {
-            label_buluo_moneyToday.text = "" + "0元";
+            label_buluo_moneyToday.text = "0元";
         }
         else
         {

@@ -111,8 +111,7 @@ public class NextYear_Action_Shijian_Panel : MonoBehaviour
             {
                 if (GameDataManager.GetGameData<int>("buluo_food_num_" + i) > 0)
                 {
-                    int k = i + GameTextManager.device_name.Count;
-                    typeList.Add(k);
+                    typeList.Add(i + GameTextManager.device_name.Count);
                 }
             }
 
@@ -259,7 +258,7 @@ public class NextYear_Action_Shijian_Panel : MonoBehaviour
             }
             //我队
             int[] skillArr = new int[7];//选手个数一共7人
-            for (int i = 0; i < 7; i++)
+            for (int i = 0; i < skillArr.Length; i++)
             {
                 skillArr[i] = 0;
             }
