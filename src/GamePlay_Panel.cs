@@ -207,8 +207,6 @@ public class GamePlay_Panel : MonoBehaviour
             devicePanel.SetActive(true);
             devicePanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
             devicePanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
-
-            closeUI(1);
         }
     }
     private void ClickBtn_panel_3()
@@ -221,8 +219,6 @@ public class GamePlay_Panel : MonoBehaviour
             foodPanel.SetActive(true);
             foodPanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
             foodPanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
-
-            closeUI(2);
         }
     }
     private void ClickBtn_gate()
@@ -235,8 +231,6 @@ public class GamePlay_Panel : MonoBehaviour
             devicePanel.SetActive(true);
             devicePanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
             devicePanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
-
-            closeUI(1);
         }
     }
     private void ClickBtn_qiantai()
@@ -249,8 +243,6 @@ public class GamePlay_Panel : MonoBehaviour
             foodPanel.SetActive(true);
             foodPanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
             foodPanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
-
-            closeUI(2);
         }
     }
     private void ClickBtn_yule()
@@ -263,8 +255,6 @@ public class GamePlay_Panel : MonoBehaviour
             foodPanel.SetActive(true);
             foodPanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
             foodPanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
-
-            closeUI(2);
         }
     }
     private void ClickBtn_diannao_1()
@@ -277,8 +267,6 @@ public class GamePlay_Panel : MonoBehaviour
             devicePanel.SetActive(true);
             devicePanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
             devicePanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
-
-            closeUI(1);
         }
     }
     private void ClickBtn_diannao_2()
@@ -291,8 +279,6 @@ public class GamePlay_Panel : MonoBehaviour
             devicePanel.SetActive(true);
             devicePanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
             devicePanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
-
-            closeUI(1);
         }
     }
     private void ClickBtn_diannao_3()
@@ -305,8 +291,6 @@ public class GamePlay_Panel : MonoBehaviour
             devicePanel.SetActive(true);
             devicePanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
             devicePanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
-
-            closeUI(1);
         }
     }
     private void ClickBtn_toilet()
@@ -319,8 +303,6 @@ public class GamePlay_Panel : MonoBehaviour
             devicePanel.SetActive(true);
             devicePanel.transform.localScale = new Vector3(1.4f, 1.4f, 1.4f);
             devicePanel.transform.localPosition = new Vector3(381.0f, -51.0f, 0.0f);
-
-            closeUI(1);
         }
     }
     private void ClickBtn_dianjing()
